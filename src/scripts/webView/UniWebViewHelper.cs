@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class UniWebViewHelper {
+	public static bool RunningOnRetinaIOS(){
+		return false;
+	}
+}
