@@ -7,10 +7,10 @@ public class anarchyChartboostShowAd : MonoBehaviour
 
 	void Awake ()
 	{
-		int TotalCashString = Random.Range (0, chanceChartboost);
-		Debug.Log("Random Number="+TotalCashString);
+		int randomNumber = Random.Range (0, chanceChartboost);
+		Debug.Log("Random Number="+randomNumber);
 		
-		if (TotalCashString == 0) 
+		if (randomNumber == 0) 
 		{
 			Chartboost.showInterstitial(CBLocation.Default);
 			Debug.Log("Chartboost Interstitial!");
