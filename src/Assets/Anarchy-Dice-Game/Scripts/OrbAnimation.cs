@@ -64,7 +64,7 @@ public class OrbAnimation : MonoBehaviour
 			_bobDirection = !_bobDirection;
 		}
 
-		float scale = (((_bobDirection ? 1f - _bobLerp : _bobLerp) / 1f) + (shadowSize));
+		float scale = (_bobDirection ? 1f - _bobLerp : _bobLerp) + shadowSize;
 		_shadowTransform.localScale = new Vector3 (scale, scale, scale);
 
 	}
